@@ -36,4 +36,12 @@ namespace Lib.ExportEngine
     }
 
     public delegate void MuxerWrapperDelegate(Guid taskGuid, CallBack_ExportClipStatus notification);
+
+    public delegate void Export_MSG_CALLBACK(IntPtr caller, [MarshalAs(UnmanagedType.BStr)] string guid, CallBack_ExportClipStatus status);
+
+    public struct Export_Clip_ForMuxer
+    {
+        [MarshalAs(UnmanagedType.BStr)]
+        public string guid;
+    }
 }

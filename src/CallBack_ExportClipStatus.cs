@@ -1,0 +1,8 @@
+namespace Lib.Network
+{
+    public enum CallBack_ExportClipStatus
+    {
+        Finished,
+        Stopped
+    }
+}

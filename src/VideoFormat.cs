@@ -1,0 +1,6 @@
+namespace Lib.AVFormat
+{
+    public enum VideoFormat
+    {
+    }
+}
